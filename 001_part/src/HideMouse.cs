@@ -1,0 +1,10 @@
+using UnityEngine;
+
+[System.Serializable]
+public class HideMouse : MonoBehaviour {
+	public virtual void Start () 
+	{
+		Screen.showCursor = false;
+	}
+	public virtual void Main () {}
+}
