@@ -10,8 +10,8 @@ public class ActivateLevels : MonoBehaviour {
 
 
 	public virtual void Update () 
-	{	var booleano2 = true;
-		if(level3activate == booleano2)
+	{
+		if(level3activate)
 		{
 			level3sfera.SetActiveRecursively(true);
 		}

@@ -10,8 +10,8 @@ public class ActivateLevels2 : MonoBehaviour {
 
 
 	public virtual void Update () 
-	{	var booleano2 = true;
-		if(level4activate == booleano2)
+	{
+		if(level4activate)
 		{
 			level4sfera.SetActiveRecursively(true);
 		}

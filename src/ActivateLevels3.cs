@@ -10,8 +10,8 @@ public class ActivateLevels3 : MonoBehaviour {
 
 
 	public virtual void Update () 
-	{	var booleano2 = true;
-		if(level5activate == booleano2)
+	{
+		if(level5activate)
 		{
 			level5sfera.SetActiveRecursively(true);
 		}

@@ -10,8 +10,8 @@ public class ActivateLevels4 : MonoBehaviour {
 
 
 	public virtual void Update () 
-	{	var booleano2 = true;
-		if(level6activate == booleano2)
+	{
+		if(level6activate)
 		{
 			level6sfera.SetActiveRecursively(true);
 		}

@@ -7,7 +7,7 @@ public class AnimationReverse : MonoBehaviour {
 
 	public virtual void Update () 
 	{
-		animationobject.animation[animationstring].speed = (-1);
+		animationobject.animation[animationstring].speed = -1;
 	}
 	public virtual void Main () {}
 }

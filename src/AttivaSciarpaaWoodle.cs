@@ -19,9 +19,8 @@ public class AttivaSciarpaaWoodle : MonoBehaviour {
 	
 	public virtual void OnTriggerEnter (Collider otherObj) 
 	{
-		var booleano2 = true;
 		if(otherObj.tag == "Player" || otherObj.tag == "Player2")
-		if(levelcasetta == booleano2)
+		if(levelcasetta)
 		{
 			
 			audio.Play();

@@ -8,7 +8,6 @@ public class AttivaTelecamera2 : MonoBehaviour {
 
 	public virtual void OnTriggerEnter (Collider other) 
 	{
-		var vero = true;
 	
 		if (other.gameObject.CompareTag("Player")) 
 		{
@@ -18,7 +17,7 @@ public class AttivaTelecamera2 : MonoBehaviour {
 			// Both cameras need an AudioListener, or the casts below return null.
 			AudioListener listenermaincamera = (AudioListener) maincamera.GetComponent(typeof(AudioListener));
 			
-			if(listenermaincamera.enabled == vero)
+			if(listenermaincamera.enabled)
 			{
 				listenermaincamera.enabled = false;
 			}

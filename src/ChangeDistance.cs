@@ -18,7 +18,6 @@ public class ChangeDistance : MonoBehaviour
 	
 	public void  Update (){
 		
-		var rimetti = true;
 		
 		mousey = Input.GetAxis("Mouse Y") * .3f;
 		ySmooth = Mathf.SmoothStep (ySmooth, mousey, Time.deltaTime*8);
@@ -40,12 +39,12 @@ public class ChangeDistance : MonoBehaviour
 		
 		// Once latched at or under 2.5, a strong mouse move (over 0.5) sets distance to exactly
 		// 2.5 and turns zoom back on.
-		if(azzerato == rimetti && Mathf.Abs(Input.GetAxis("Mouse Y")) > 0.5f){
+		if(azzerato && Mathf.Abs(Input.GetAxis("Mouse Y")) > 0.5f){
 			woodle.GetComponent<ThirdPersonCamera>().distance = 2.5f;
 			azzerato = false;
 		}
 		
-		if(azzerato == rimetti && Mathf.Abs(Input.GetAxis("Xbox360ControllerRightY")) > 0.5f){
+		if(azzerato && Mathf.Abs(Input.GetAxis("Xbox360ControllerRightY")) > 0.5f){
 			woodle.GetComponent<ThirdPersonCamera>().distance = 2.5f;
 			azzerato = false;
 		}

@@ -23,8 +23,7 @@ public class CubBoyWhyHit : MonoBehaviour
 		}
 	}
 	void Update (){
-		bool a = true;
-		if ( colpito == a )
+		if ( colpito )
 		{
 			timer += UnityEngine.Time.deltaTime;
 			// Adds 0.01 alpha per frame; from zero it reaches full opacity after 100 frames.

@@ -24,8 +24,7 @@ public Dialogo1 () {
 	
 	public virtual void Update () 
 	{
-		var booleano2 = true;
-		if(terraparticles.renderer.enabled == booleano2)
+		if(terraparticles.renderer.enabled)
 		{
 		timer += Time.deltaTime ;
 		if (timer >= lifeTime)

@@ -20,22 +20,19 @@ public class DialogueFade : UnityEngine.MonoBehaviour
 	}
 	public virtual void Update()
 	{
-		bool shown = true;
 		// Both timers pause while the particle renderer is disabled.
-		if (this.terraparticles.renderer.enabled == shown)
+		if (this.terraparticles.renderer.enabled)
 		{
 			this.timer += UnityEngine.Time.deltaTime;
 			// Fade-in is counted in frames, not seconds: assolvenza runs 0 to 60, so alpha gains
 			// 0.02 on each of 61 frames.
 			if (this.timer >= this.lifeTime && this.assolvenza <= 60)
 			{
-				int previous;
 				float a = this.dialogo2.renderer.material.color.a + 0.02f;
 				UnityEngine.Color fadeInColor = this.dialogo2.renderer.material.color;
 				fadeInColor.a = a;
 				this.dialogo2.renderer.material.color = fadeInColor;
-				previous = this.assolvenza;
-				this.assolvenza = previous + 1;
+				this.assolvenza++;
 			}
 			// Starts at frame 50, so the 7-second wait overlaps the last fade-in frames.
 			if (this.assolvenza >= 50)

@@ -36,8 +36,7 @@ public class FallDown : MonoBehaviour {
 
 	public virtual void Update () 
 	{
-		var vero = true;
-		if(falldown == vero)
+		if(falldown)
 		{
 		timer += Time.deltaTime ;
 		((Behaviour)woodle.GetComponent("ThirdPersonCamera")).enabled = false;

@@ -21,7 +21,6 @@ public class Inizio : MonoBehaviour {
 
 	public virtual void Update () 
 	{
-		var vero = true;
 		if(Input.GetButton("StartTastiera") || Input.GetButton("StartPad360") || Input.GetButton("Jump") || 
 		   Input.GetButton("PadA"))
 			{
@@ -30,7 +29,7 @@ public class Inizio : MonoBehaviour {
 				
 			}
 	
-		if(booleano1 == vero)
+		if(booleano1)
 		{
 		// From 0.001 in steps of 0.015, alpha reaches 1 after about 67 frames.
 		if(i <= 1)
@@ -60,7 +59,7 @@ public class Inizio : MonoBehaviour {
 				booleano3 = true;
 			}
 
-			if(booleano3 == vero)
+			if(booleano3)
 			{
 			// The timer runs only after the second press; the cutscene starts 2.2 s later.
 			timer += Time.deltaTime ;

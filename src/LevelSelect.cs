@@ -31,8 +31,7 @@ public class LevelSelect : MonoBehaviour {
 
 	public virtual void Update () 
 	{
-		var vero = true;
-		if(colpito == vero)
+		if(colpito)
 		{
 			timer += Time.deltaTime ;
 			if(timer >= lifeTime)

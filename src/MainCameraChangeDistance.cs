@@ -19,8 +19,7 @@ public class MainCameraChangeDistance : MonoBehaviour
 		}
 	}
 	void Update (){
-		bool a = true;
-		if ( attivazione == a )
+		if ( attivazione )
 		{
 			// Adds 0.05 per frame, so speed depends on frame rate: at 60 fps the distance grows by
 			// 3 units a second.

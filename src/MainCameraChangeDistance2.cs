@@ -19,8 +19,7 @@ public class MainCameraChangeDistance2 : MonoBehaviour
 		}
 	}
 	void Update (){
-		bool a = true;
-		if ( attivazione == a )
+		if ( attivazione )
 		{
 			// Subtracts 0.05 per frame; from 10 down to 7 takes 60 frames.
 			RuntimeServices.SetProperty( woodle.GetComponent( "ThirdPersonCamera" ), "distance", RuntimeServices.InvokeBinaryOperator( "op_Subtraction", UnityRuntimeServices.GetProperty( woodle.GetComponent( "ThirdPersonCamera" ), "distance" ), 0.05f ) );

@@ -27,8 +27,7 @@ public class MainCameraChangeDistanceRavvicinata : MonoBehaviour
 	/// does not restore distanzalontano.
 	/// </summary>
 	void Update (){
-		bool a = true;
-		if ( attivazione == a )
+		if ( attivazione )
 		{
 			RuntimeServices.SetProperty( woodle.GetComponent( "ThirdPersonCamera" ), "distance", distanzavicino );
 		}

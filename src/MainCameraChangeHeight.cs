@@ -19,8 +19,7 @@ public class MainCameraChangeHeight : MonoBehaviour
 		}
 	}
 	void Update (){
-		bool a = true;
-		if ( attivazione == a )
+		if ( attivazione )
 		{
 			// Lowers height by spostamento each frame; a zero or negative step never reaches
 			// altezza, so the flag stays set.

@@ -19,11 +19,10 @@ public class MainCameraChangeHeight2 : MonoBehaviour
 		}
 	}
 	void Update (){
-		bool a = true;
 		// Looked up by name every frame, replacing the inspector value; without an object of that
 		// name the next access throws.
 		woodle = GameObject.Find( "WoodlePrefab" );
-		if ( attivazione == a )
+		if ( attivazione )
 		{
 			// Raises height by a fixed 0.05 per frame, ignoring spostamento.
 			RuntimeServices.SetProperty( woodle.GetComponent( "ThirdPersonCamera" ), "height", RuntimeServices.InvokeBinaryOperator( "op_Addition", UnityRuntimeServices.GetProperty( woodle.GetComponent( "ThirdPersonCamera" ), "height" ), 0.05f ) );

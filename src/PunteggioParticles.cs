@@ -22,8 +22,7 @@ public class PunteggioParticles : MonoBehaviour
     /// </summary>
     public virtual void Update()
     {
-        bool emittingBool = true;
-        if (particlespunteggio.particleEmitter.emit == emittingBool)
+        if (particlespunteggio.particleEmitter.emit)
         {
             timerberry += Time.deltaTime;
             if (timerberry >= lifeTimeBerry)

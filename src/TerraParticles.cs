@@ -12,9 +12,8 @@ public class TerraParticles : MonoBehaviour {
 
 	public virtual void Update ()
 	{
-		var booleano2 = true;
 		// The renderer's enabled flag doubles as the signal that the cutscene has started.
-		if(terraparticles.renderer.enabled == booleano2)
+		if(terraparticles.renderer.enabled)
 		{
 		timer += Time.deltaTime ;
 		if (timer >= lifeTime)

@@ -27,8 +27,7 @@ public class WindColonna : MonoBehaviour {
 
 	public virtual void Update () 
 	{
-		var vero = true;
-		if(booleano == vero)
+		if(booleano)
 		{
 			// Moves up 1.2 * 11 = 13.2 units per second in local space.
 			woodle.transform.Translate (new Vector3(0,1.2F,0) * 11 * Time.deltaTime);
