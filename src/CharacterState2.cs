@@ -1,6 +1,3 @@
-using System;
-using UnityScript.Lang;
-
 /// <summary>
 /// Serialized as its number, so keep each state's value fixed.
 /// </summary>

@@ -1,6 +1,5 @@
 using Boo.Lang.Runtime;
 using UnityEngine;
-using UnityScript.Lang;
 
 /// <summary>
 /// Per level N, punteggioNsec is the score saved before this run, punteggioN is this run's fruit,
