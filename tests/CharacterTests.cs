@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 23 and 29 to 33: the character, its camera, water, ice, wind and berries.</summary>
+/// <summary>The character, its camera, water, ice, wind and berries.</summary>
 public class CharacterTests : SceneTest
 {
 	[Fact]

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 1, 2, 8 to 12, 14 to 18 and 24 to 27: what frames, time and buttons set off.</summary>
+/// <summary>What frames, time and buttons set off.</summary>
 public class TimedTests : SceneTest
 {
 	[Fact]

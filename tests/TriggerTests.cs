@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 3 to 7, 13 and 19 to 22, 28: what a touch sets off.</summary>
+/// <summary>What a touch sets off.</summary>
 public class TriggerTests : SceneTest
 {
 	[Fact]
